@@ -11,7 +11,11 @@ using OtherLoader;
 using System.IO;
 
 namespace Meltavan.Nanite {
+    [BepInPlugin("Meltavan.Nanite", "Nanite", "1.0.0")]
     public partial class NanitePlugin : BaseUnityPlugin {
+        private static readonly string BasePath;
+        internal new static ManualLogSource Logger;
+
         private void Awake() {
             Logger = base.Logger;
             LoadAssets();
